@@ -76,10 +76,9 @@ namespace И2_3
                 {
                     im1.Visibility = System.Windows.Visibility.Visible;
                     it1.Visibility = System.Windows.Visibility.Hidden;
-                    // RetChangedElement picks the tile that still carries a drag offset. That tile
-                    // is collapsed so it cannot be dragged again, while the imN image inside the
-                    // slot shows the placed picture.
-                    HideByName(RetChangedElement());
+                    // The dragged tile is collapsed so it cannot be dragged again, while the imN
+                    // image inside the slot shows the placed picture.
+                    HideByName(it1.Name);
                     AddPlus();
                 }                
                 else { 
@@ -102,7 +101,7 @@ namespace И2_3
                     if (Vibor == 2)
                     {
                         im2.Visibility = System.Windows.Visibility.Visible;
-                        HideByName(RetChangedElement());
+                        HideByName(it2.Name);
                         it2.Visibility = System.Windows.Visibility.Hidden;
                         AddPlus();
                     }
@@ -124,7 +123,7 @@ namespace И2_3
                         if (Vibor == 3)
                         {
                             im3.Visibility = System.Windows.Visibility.Visible;
-                            HideByName(RetChangedElement());
+                            HideByName(it3.Name);
                             it3.Visibility = System.Windows.Visibility.Hidden;
                             AddPlus();
                         }
@@ -145,7 +144,7 @@ namespace И2_3
                             if (Vibor == 4)
                             {
                                 im4.Visibility = System.Windows.Visibility.Visible;
-                                HideByName(RetChangedElement());
+                                HideByName(it4.Name);
                                 it4.Visibility = System.Windows.Visibility.Hidden;
                                 AddPlus();
                             }
@@ -167,7 +166,7 @@ namespace И2_3
                                 if (Vibor == 5)
                                 {
                                     im5.Visibility = System.Windows.Visibility.Visible;
-                                    HideByName(RetChangedElement());
+                                    HideByName(it5.Name);
                                     it5.Visibility = System.Windows.Visibility.Hidden;
                                     AddPlus();
                                 }
@@ -188,7 +187,7 @@ namespace И2_3
                                     if (Vibor == 6)
                                     {
                                         im6.Visibility = System.Windows.Visibility.Visible;
-                                        HideByName(RetChangedElement());
+                                        HideByName(it6.Name);
                                         it6.Visibility = System.Windows.Visibility.Hidden;
                                         AddPlus();
                                     }

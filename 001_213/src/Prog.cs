@@ -19,6 +19,10 @@ namespace И2_13
         /// </summary>
         SoundPlayer sp = new SoundPlayer();
         /// <summary>
+        /// Number of the latest "think again" message; only its own timer hides it.
+        /// </summary>
+        int nomerPodumai = 0;
+        /// <summary>
         /// Shows the "think again" message for 3.5 seconds. The wait runs on its own thread so the
         /// UI keeps responding.
         /// </summary>
@@ -27,12 +31,13 @@ namespace И2_13
             Подумай.Visibility = System.Windows.Visibility.Visible;
             sp.Stream = Properties.Resources.Slide_fl_Texavery_8987_hifi;
             sp.Play();
+            int nomer = ++nomerPodumai;
 
             (new Thread(() => {
                 Thread.Sleep(3500);
                 // Only the UI thread may touch elements, so hiding goes through the Dispatcher.
                 this.Dispatcher.Invoke(new ThreadStart(() => {
-                    Подумай.Visibility = System.Windows.Visibility.Hidden;
+                    if (nomer == nomerPodumai) Подумай.Visibility = System.Windows.Visibility.Hidden;
                 }));
             })).Start();
         }

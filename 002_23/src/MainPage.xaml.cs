@@ -25,6 +25,10 @@ namespace И2_3
         /// Count of correct placements on this page; reaching six completes the exercise.
         /// </summary>
         private int Plus = 0;
+        /// <summary>
+        /// Number of the latest "think again" overlay; only its own timer hides it.
+        /// </summary>
+        private int NomerOshibki = 0;
         public MainPage()
         {
             InitializeComponent();
@@ -237,11 +241,13 @@ namespace И2_3
             // SoundPlayer.Play returns at once and plays asynchronously.
             s.Play();
             Пробуй_еще_раз.Visibility = System.Windows.Visibility.Visible;
+            int nomer = ++NomerOshibki;
             System.Threading.Thread t = new Thread(delegate ()
             {
                 System.Threading.Thread.Sleep(3500);
                 this.Dispatcher.Invoke(new System.Threading.ThreadStart(delegate
                 {
+                    if (nomer != NomerOshibki) return;
                     Молодец.Visibility = System.Windows.Visibility.Hidden;
                     Пробуй_еще_раз.Visibility = System.Windows.Visibility.Hidden;
                 }));

@@ -10,7 +10,7 @@ using System.Threading;
 namespace И2_3
 {
     /// <summary>
-    /// Логика взаимодействия для MainWindow.xaml
+    /// Логика взаимодействия для MainPage.xaml
     /// </summary>
     public partial class MainPage
     {

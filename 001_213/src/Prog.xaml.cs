@@ -47,11 +47,10 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished(object sender, MouseEventArgs e)
         {
-            // The position is taken relative to Иллюстрации. The bounds 0..319 match that canvas's
-            // Width and Height in the XAML, so they must change together. The edges are exclusive:
-            // a drop at X = 0 or X = 319 is rejected. A drop outside leaves the tile where it was
-            // let go until the next Refresh.
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            // The position is taken relative to Иллюстрации and must fall inside its Width and
+            // Height. The edges are exclusive: a drop on the canvas's border is rejected. A drop
+            // outside leaves the tile where it was let go until the next Refresh.
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 // Refresh must come first. It hides every copy canvas, so showing the chosen one
                 // before it would hide it again at once.
@@ -65,7 +64,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_1(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_1_Copy.Visibility = Visibility.Visible;
@@ -736,7 +735,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_2(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_2_Copy.Visibility = Visibility.Visible;
@@ -753,7 +752,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_3(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_3_Copy.Visibility = Visibility.Visible;
@@ -770,7 +769,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_4(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_4_Copy.Visibility = Visibility.Visible;
@@ -782,7 +781,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_5(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_5_Copy.Visibility = Visibility.Visible;
@@ -799,7 +798,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_6(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_6_Copy.Visibility = Visibility.Visible;
@@ -811,7 +810,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_7(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_7_Copy.Visibility = Visibility.Visible;
@@ -838,7 +837,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_8(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_8_Copy.Visibility = Visibility.Visible;
@@ -855,7 +854,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_9(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_9_Copy.Visibility = Visibility.Visible;
@@ -872,7 +871,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_10(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_10_Copy.Visibility = Visibility.Visible;
@@ -889,7 +888,7 @@ namespace И2_13
         /// </summary>
         private void MouseDragElementBehavior_DragFinished_11(object sender, MouseEventArgs e)
         {
-            if (e.GetPosition(Иллюстрации).X < 319 && e.GetPosition(Иллюстрации).Y < 319 && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
+            if (e.GetPosition(Иллюстрации).X < Иллюстрации.Width && e.GetPosition(Иллюстрации).Y < Иллюстрации.Height && e.GetPosition(Иллюстрации).X > 0 && e.GetPosition(Иллюстрации).Y > 0)
             {
                 Refresh();
                 Page_11_Copy.Visibility = Visibility.Visible;
